@@ -52,7 +52,8 @@ public class Scene
     // The image target of that card for that handler, made and started on first use.
     public TrackableBehaviour Target(string handler, string card)
     {
-        if (targets.TryGetValue(handler + " " + card, out var target)) return target;
+        var key = handler + " " + card;
+        if (targets.TryGetValue(key, out var target)) return target;
         var o = new GameObject(card);
         target = o.AddComponent<TrackableBehaviour>();
         target.TrackableName = card;
@@ -62,7 +63,7 @@ public class Scene
         model.AddComponent<Renderer>();
         model.AddComponent<Collider>();
         o.SendMessage("Start");
-        return targets[handler + " " + card] = target;
+        return targets[key] = target;
     }
 
     public void Handle(string line)
@@ -76,8 +77,8 @@ public class Scene
             case "goto" when name != "": menu.GoTo(name); break;
             case "toggle": menu.ToggleVisible(menuPanel); break;
             case "quit": menu.Quit(); break;
-            case "open" when name == "Showabc" || name == "overleyk": objects[name].SendMessage("openmune"); break;
-            case "close" when name == "Showabc" || name == "overleyk": objects[name].SendMessage("closemune"); break;
+            case "open" or "close" when name == "Showabc" || name == "overleyk":
+                objects[name].SendMessage(words[0] == "open" ? "openmune" : "closemune"); break;
             case "speak": objects["Kim"].GetComponent<Kim>().speakKim(); break;
             case "enter": objects["PlaySound"].SendMessage("OnTriggerEnter"); break;
             case "found" when handlerAndCard: Target(name, words[2]).ChangeStatus(TrackableBehaviour.Status.TRACKED); break;
