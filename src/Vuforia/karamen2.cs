@@ -49,10 +49,10 @@ foreach (AudioSource a in allAudioSources){  a.Stop();  }  }
        /// Play restarts the one shared source, so a newly found card cuts off the clip that is
        /// still playing.
        /// </summary>
-       void playSound(string ss){
+       void playSound(string path){
 			
 			// The cast gives null when the asset is missing or is not an AudioClip.
-			clipTarget = Resources.Load(ss)as AudioClip;
+			clipTarget = Resources.Load(path)as AudioClip;
 			soundTarget.clip = clipTarget;
 			soundTarget.loop = false;
 			soundTarget.playOnAwake = false;
